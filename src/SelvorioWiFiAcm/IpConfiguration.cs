@@ -1,0 +1,6 @@
+namespace ALXB10ConfigurationTool.SelvorioWiFiAcm
+{
+    public class IpConfiguration
+    {
+    }
+}

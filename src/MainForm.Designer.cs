@@ -609,7 +609,6 @@ namespace Selvorio.Tools.ALXB10Tool
             // 
             this.upgradeModeBtn.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.upgradeModeBtn.BackColor = System.Drawing.SystemColors.Control;
-            this.upgradeModeBtn.Enabled = false;
             this.upgradeModeBtn.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.upgradeModeBtn.ForeColor = System.Drawing.Color.Black;
             this.upgradeModeBtn.ImeMode = System.Windows.Forms.ImeMode.NoControl;

@@ -64,7 +64,7 @@ namespace Selvorio.Tools.ALXB10Tool
         private int flagAP = 0;
         //判断string类型是否为IP的正则表达式
         public const string PATTERN = @"^((2[0-4]\d|25[0-5]|[1]?\d\d?)\.){3}(2[0-4]\d|25[0-5]|[1]?\d\d?)$";
-        private bool fals = true;
+        private bool fals = false;
 
         public MainForm()
         {
@@ -694,8 +694,8 @@ namespace Selvorio.Tools.ALXB10Tool
         /// 
         private void ReadbtnReadWifi_Click(object sender, EventArgs e) //读取AP信息
         {
-            // flagAP = 1 sends the next AP reply into the AP text boxes. getAPInfoBtn leaves
-            // flagAP as it is, so its reply opens GetAPInformationForm instead.
+            // flagAP = 1 sends the next AP reply into the AP text boxes. getAPInfoBtn sets
+            // flagAP to 0, so its reply opens GetAPInformationForm instead.
             flagAP = 1;
             ReadAPInfo();
         }
@@ -910,7 +910,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisRsreponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetSysInfoRsp, response);
+                        AcmStruct acmstruct = acmBuilder1.AnalysisRsreponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.JoinWiFiAp, response);
                         //回传结果　
                         WriteWiFiApResponse(acmstruct);
                         return;
@@ -1574,14 +1574,14 @@ namespace Selvorio.Tools.ALXB10Tool
             // under the startup path and throws FileNotFoundException if the file is missing.
             if (fals == true)
             {
-                pictureBoxeye.BackgroundImage = Image.FromFile(System.Windows.Forms.Application.StartupPath + @"\image\eye_close.png");
+                pictureBoxeye.BackgroundImage = Image.FromFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "image", "eye_close.png"));
                 fals = false;
                 pwtextBox.UseSystemPasswordChar = true;
                 return;
             }
             else
             {
-                pictureBoxeye.BackgroundImage = Image.FromFile(System.Windows.Forms.Application.StartupPath + @"\image\eye_open.png");
+                pictureBoxeye.BackgroundImage = Image.FromFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "image", "eye_open.png"));
                 pwtextBox.UseSystemPasswordChar = false;
                 fals = true;
                 return;
@@ -2023,8 +2023,9 @@ namespace Selvorio.Tools.ALXB10Tool
 
         private void getAPInfoBtn_Click(object sender, EventArgs e)
         {
-            // Does not set flagAP, so the reply opens GetAPInformationForm unless an earlier Read
-            // left flagAP at 1.
+            // flagAP = 0, so the reply opens GetAPInformationForm even after an earlier Read that
+            // got no answer left flagAP at 1.
+            flagAP = 0;
             ReadAPInfo();
         }
     }

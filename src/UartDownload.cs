@@ -59,6 +59,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     int count = Math.Min(DownloadMessageBuilder.BlockSize, image.Length - offset);
                     failure = Step(acmPortSender, downloadBuilder.BuildDownloadDataRequest(false, (uint)offset, image, count), AcmMessageLeafType.DownloadData);
                     downloadProgressBar.Value = offset + count;
+                    downloadProgressBar.Update();
                 }
                 if (failure == null)
                 {

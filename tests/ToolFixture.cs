@@ -144,12 +144,6 @@ namespace Selvorio.Tools.ALXB10Tool.Tests
             return text;
         }
 
-        public static void NoMessage()
-        {
-            Thread.Sleep(300);
-            Assert.IsFalse(OpenForms().OfType<Utilities.MessageBoxEX>().Any());
-        }
-
         private static Form[] OpenForms()
         {
             while (true)

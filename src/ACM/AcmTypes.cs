@@ -41,7 +41,6 @@ namespace Selvorio.Host.Messages.ACM
     public enum AcmReturnCode : byte
     {
         Success = 0x00,
-        Failure = 0x01,
         InvalidCountryCode = 0x65
     }
 

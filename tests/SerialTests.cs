@@ -53,6 +53,14 @@ namespace Selvorio.Tools.ALXB10Tool.Tests
         }
 
         [Test]
+        public void SoftwareResetOverTheSerialPort()
+        {
+            SelectPort("COM5");
+            form.Press("softWareBtn");
+            Assert.AreEqual("Set Software Reset successfully！", Ui.Answer());
+        }
+
+        [Test]
         public void NoModuleAnsweringTimesOut()
         {
             SelectPort("COM7");

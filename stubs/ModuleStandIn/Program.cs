@@ -99,6 +99,10 @@ namespace ModuleStandIn
                     }
                     byte[] frame = new byte[] { 1, header[1], header[2], (byte)reply.Length, (byte)(reply.Length >> 8) }.Concat(reply).ToArray();
                     byte[] whole = new byte[] { Start }.Concat(frame).Concat(new byte[] { (byte)frame.Sum(b => (int)b) }).ToArray();
+                    // Mono's FileStream reads and writes through one buffer of at least 8 bytes:
+                    // Flush drops the request still held there, or a reply that fits in it would go
+                    // out behind that request.
+                    link.Flush();
                     link.Write(whole, 0, whole.Length);
                     link.Flush();
                     if (closeOnReset && header[2] == 0x01)

@@ -1126,7 +1126,7 @@ namespace Selvorio.Tools.ALXB10Tool
                             if (flagAP == 1)
                             {
                                 // An empty SSID shows a prompt and leaves flagAP at 1, so the next
-                                // AP reply also goes to the text boxes.
+                                // AP reply also goes to the text boxes unless getAPInfoBtn asked for it.
                                 if (payload.cfg_ssid.Equals(""))
                                 {
                                     MessageBoxEX.Show("Configure AP information！", "Tips", MessageBoxButtons.OK, new string[] { "OK" });
@@ -1572,9 +1572,12 @@ namespace Selvorio.Tools.ALXB10Tool
             // When fals is true, a click masks the password and shows eye_close; when false, a
             // click reveals it and shows eye_open. Image.FromFile reads from the image folder
             // under the startup path and throws FileNotFoundException if the file is missing.
+            // The image shown so far is disposed once the new one is set, which releases its file.
+            Image shown = pictureBoxeye.BackgroundImage;
             if (fals == true)
             {
                 pictureBoxeye.BackgroundImage = Image.FromFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "image", "eye_close.png"));
+                shown.Dispose();
                 fals = false;
                 pwtextBox.UseSystemPasswordChar = true;
                 return;
@@ -1582,6 +1585,7 @@ namespace Selvorio.Tools.ALXB10Tool
             else
             {
                 pictureBoxeye.BackgroundImage = Image.FromFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "image", "eye_open.png"));
+                shown.Dispose();
                 pwtextBox.UseSystemPasswordChar = false;
                 fals = true;
                 return;

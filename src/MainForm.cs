@@ -214,9 +214,9 @@ namespace Selvorio.Tools.ALXB10Tool
         /// <param name="e"></param>
         private void buttonLink_Click(object sender, EventArgs e)
         {
-            // connent and then connected must both succeed before the listener starts. Either
+            // connect and then connected must both succeed before the listener starts. Either
             // failure shows the same message.
-            bool bt = tcc.connent();
+            bool bt = tcc.connect();
             if (bt)
             {
                 if (tcc.connected())
@@ -347,7 +347,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisRsreponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.SoftwareReset, response);
+                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.SoftwareReset, response);
                         //回传结果　
                         SetSoftwareResetResponse(acmstruct);
                         return;
@@ -485,7 +485,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisRsreponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetRoamingControl, response);
+                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetRoamingControl, response);
                         //回传结果　
                         ReadRoamingControlInfoResponse(acmstruct);
                         return;
@@ -527,7 +527,7 @@ namespace Selvorio.Tools.ALXB10Tool
                         {
                             MainForm.mainForm.numericUpDown1.Text = payload.roamingTrigger.ToString();
                             MainForm.mainForm.numericUpDown2.Text = payload.roamingDelta.ToString();
-                            MainForm.mainForm.numericUpDown3.Text = payload.roamingPerid.ToString();
+                            MainForm.mainForm.numericUpDown3.Text = payload.roamingPeriod.ToString();
                         }
                         else
                         {
@@ -569,10 +569,10 @@ namespace Selvorio.Tools.ALXB10Tool
                 // Delta and period are unsigned bytes, 0 to 255; byte.Parse throws on a negative
                 // value.
                 byte roamingDelta = byte.Parse(numericUpDown2.Text);
-                byte roamingPerid = byte.Parse(numericUpDown3.Text);
+                byte roamingPeriod = byte.Parse(numericUpDown3.Text);
                 if (comboBoxMode.SelectedIndex == 0)
                 {
-                    bool bl = rcn.WriteRoamingControlInfo(roamingTrigger, roamingDelta, roamingPerid);
+                    bool bl = rcn.WriteRoamingControlInfo(roamingTrigger, roamingDelta, roamingPeriod);
                     if (!bl)
                     {
                         MessageBoxEX.Show("Configuration parameters failed！", "Tips", MessageBoxButtons.OK, new string[] { "OK" });
@@ -585,7 +585,7 @@ namespace Selvorio.Tools.ALXB10Tool
                 }
                 else if (comboBoxMode.SelectedIndex == 1)
                 {
-                    WriteRoamingContrlInfoPort(roamingTrigger, roamingDelta, roamingPerid);
+                    WriteRoamingControlInfoPort(roamingTrigger, roamingDelta, roamingPeriod);
                 }
                 else
                 {
@@ -598,7 +598,7 @@ namespace Selvorio.Tools.ALXB10Tool
         /// <summary>
         /// Sends the three roaming values unchanged in one set request.
         /// </summary>
-        private void WriteRoamingContrlInfoPort(sbyte roamingTrigger, byte roamingDelta, byte roamingPerid)
+        private void WriteRoamingControlInfoPort(sbyte roamingTrigger, byte roamingDelta, byte roamingPeriod)
         {
             //获得serialPort1当前选中的值
             Object port = cbxSerialPort.SelectedItem;
@@ -620,7 +620,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     try
                     {
                         acmPortSender.Open();
-                        SelvorioControllerMessageRequest message = acmBuilder.BuildWifiSetRoamingControlRequest(false, roamingTrigger, roamingDelta, roamingPerid);
+                        SelvorioControllerMessageRequest message = acmBuilder.BuildWifiSetRoamingControlRequest(false, roamingTrigger, roamingDelta, roamingPeriod);
                         response = acmPortSender.SendMessage(message, 2000);
                     }
                     catch (UnauthorizedAccessException error)
@@ -644,7 +644,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisRsreponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.SetRoamingControl, response);
+                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.SetRoamingControl, response);
                         //回传结果　
                         WriteRoamingControlInfoResponse(acmstruct);
                         return;
@@ -780,7 +780,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisRsreponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetWiFiAp, response);
+                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetWiFiAp, response);
                         //回传结果　
                         ReadWifiApInfoResponse(acmstruct);
                         return;
@@ -910,7 +910,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisRsreponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.JoinWiFiAp, response);
+                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.JoinWiFiAp, response);
                         //回传结果　
                         WriteWiFiApResponse(acmstruct);
                         return;
@@ -1005,7 +1005,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisRsreponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.GetSysInfoRsp, response);
+                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.GetSysInfoRsp, response);
                         //回传结果　
                         GetSystemInfoResponse(acmstruct);
                         return;
@@ -1288,7 +1288,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisRsreponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.SetCountryCode, response);
+                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.SetCountryCode, response);
                         //回传结果　
                         WriteCountryCodeInfoResponse(acmstruct);
                         return;
@@ -1321,8 +1321,8 @@ namespace Selvorio.Tools.ALXB10Tool
                 // The reply payload is turned into a string, and its first two characters are
                 // compared with "65" to choose the country code error message. Substring(0, 2)
                 // needs at least two characters.
-                string texyMessage = acmBuilder1.ParseBytesToString(acmstruct.payload.ToArray());
-                string str1 = texyMessage.Substring(0, 2);
+                string textMessage = acmBuilder1.ParseBytesToString(acmstruct.payload.ToArray());
+                string str1 = textMessage.Substring(0, 2);
                 if (bl)
                 {
                     MessageBoxEX.Show("Write message successfully ！", "Tips", MessageBoxButtons.OK, new string[] { "OK" });
@@ -1455,7 +1455,7 @@ namespace Selvorio.Tools.ALXB10Tool
                         else
                         {
                             //解析数据
-                            AcmStruct acmstruct = acmBuilder1.AnalysisRsreponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetCountryCode, response);
+                            AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetCountryCode, response);
                             //回传结果　
                             ReadCountryCodeInfoResponse(acmstruct);
                             return;
@@ -1696,7 +1696,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisRsreponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.SetUpgradeMode, response);
+                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.SetUpgradeMode, response);
                         //回传结果　
                         SetUpgradeModeResetResponse(acmstruct);
                         return;
@@ -1856,7 +1856,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisRsreponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.SetSoftApSwitch, response);
+                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.SetSoftApSwitch, response);
                         //回传结果　
                         WriteSoftAPInfoResponse(acmstruct);
                         return;
@@ -1992,7 +1992,7 @@ namespace Selvorio.Tools.ALXB10Tool
                         else
                         {
                             //解析数据
-                            AcmStruct acmstruct = acmBuilder1.AnalysisRsreponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetSoftApSwitch, response);
+                            AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetSoftApSwitch, response);
                             //回传结果　
                             ReadSoftAPInfoResponse(acmstruct);
                             return;

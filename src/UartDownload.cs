@@ -94,7 +94,7 @@ namespace Selvorio.Tools.ALXB10Tool
             {
                 return "The request timeout！";
             }
-            AcmStruct acmstruct = acmBuilder1.AnalysisRsreponse(AcmMessageBranchType.FirmwareDownload, leaf, response);
+            AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.FirmwareDownload, leaf, response);
             if (acmstruct == null || acmBuilder1.AnalysisReturnCode(acmstruct) != AcmReturnCode.Success)
             {
                 return "Firmware download failed！";

@@ -21,7 +21,7 @@ namespace Selvorio.Tools.ALXB10Tool.Tests
 
         private AcmStruct Parse(AcmMessageLeafType leaf, byte[] frame)
         {
-            return parser.AnalysisRsreponse(AcmMessageBranchType.WifiManagement, leaf, new AcmResponsePackPort(frame));
+            return parser.AnalysisResponse(AcmMessageBranchType.WifiManagement, leaf, new AcmResponsePackPort(frame));
         }
 
         [Test]
@@ -37,7 +37,7 @@ namespace Selvorio.Tools.ALXB10Tool.Tests
             byte[] reply = Reply(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetCountryCode, 0x00, (byte)'S', (byte)'E');
             Assert.IsNotNull(Parse(AcmMessageLeafType.GetCountryCode, reply));
             Assert.IsNull(Parse(AcmMessageLeafType.GetSoftApSwitch, reply));
-            Assert.IsNull(parser.AnalysisRsreponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.GetCountryCode, new AcmResponsePackPort(reply)));
+            Assert.IsNull(parser.AnalysisResponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.GetCountryCode, new AcmResponsePackPort(reply)));
             byte[] badChecksum = (byte[])reply.Clone();
             badChecksum[badChecksum.Length - 1]++;
             Assert.IsNull(Parse(AcmMessageLeafType.GetCountryCode, badChecksum));
@@ -62,7 +62,7 @@ namespace Selvorio.Tools.ALXB10Tool.Tests
             RoamingPayload payload = parser.AnalysisRoamingPayload(Parse(AcmMessageLeafType.GetRoamingControl, Reply(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetRoamingControl, 0x00, 0xB5, 5, 30)));
             Assert.AreEqual(-75, payload.roamingTrigger);
             Assert.AreEqual(5, payload.roamingDelta);
-            Assert.AreEqual(30, payload.roamingPerid);
+            Assert.AreEqual(30, payload.roamingPeriod);
         }
 
         [Test]

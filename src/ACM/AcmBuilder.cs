@@ -41,9 +41,9 @@ namespace Selvorio.Host.Messages.ACM
             return new SelvorioControllerMessageRequest(isReply, AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetRoamingControl, new byte[0]);
         }
 
-        public SelvorioControllerMessageRequest BuildWifiSetRoamingControlRequest(bool isReply, sbyte roamingTrigger, byte roamingDelta, byte roamingPerid)
+        public SelvorioControllerMessageRequest BuildWifiSetRoamingControlRequest(bool isReply, sbyte roamingTrigger, byte roamingDelta, byte roamingPeriod)
         {
-            return new SelvorioControllerMessageRequest(isReply, AcmMessageBranchType.WifiManagement, AcmMessageLeafType.SetRoamingControl, new byte[] { (byte)roamingTrigger, roamingDelta, roamingPerid });
+            return new SelvorioControllerMessageRequest(isReply, AcmMessageBranchType.WifiManagement, AcmMessageLeafType.SetRoamingControl, new byte[] { (byte)roamingTrigger, roamingDelta, roamingPeriod });
         }
 
         public SelvorioControllerMessageRequest BuildWifiGetApInfoRequest(bool isReply)

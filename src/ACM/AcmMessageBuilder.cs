@@ -21,7 +21,7 @@ namespace Selvorio.Host.Messages.ACM
         /// <summary>
         /// The reply in response, or null when it is not a well-formed reply to branch and leaf.
         /// </summary>
-        public AcmStruct AnalysisRsreponse(AcmMessageBranchType branch, AcmMessageLeafType leaf, AcmResponsePackPort response)
+        public AcmStruct AnalysisResponse(AcmMessageBranchType branch, AcmMessageLeafType leaf, AcmResponsePackPort response)
         {
             AcmStruct acmstruct = ParseFrame(response.Response);
             if (acmstruct == null || acmstruct.branch != branch || acmstruct.leaf != leaf)
@@ -79,7 +79,7 @@ namespace Selvorio.Host.Messages.ACM
             payload.result = p[0];
             payload.roamingTrigger = (sbyte)p[1];
             payload.roamingDelta = p[2];
-            payload.roamingPerid = p[3];
+            payload.roamingPeriod = p[3];
             return payload;
         }
 

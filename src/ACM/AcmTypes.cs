@@ -127,7 +127,7 @@ namespace Selvorio.Host.Messages.ACM
         public byte result;
         public sbyte roamingTrigger;
         public byte roamingDelta;
-        public byte roamingPerid;
+        public byte roamingPeriod;
     }
 
     public class SystemInfoPayload

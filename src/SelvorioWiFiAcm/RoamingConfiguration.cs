@@ -16,9 +16,9 @@ namespace ALXB10ConfigurationTool.SelvorioWiFiAcm
             return tcc.Send(acmBuilder.BuildWifiGetRoamingControlRequest(false));
         }
 
-        public bool WriteRoamingControlInfo(sbyte roamingTrigger, byte roamingDelta, byte roamingPerid)
+        public bool WriteRoamingControlInfo(sbyte roamingTrigger, byte roamingDelta, byte roamingPeriod)
         {
-            return tcc.Send(acmBuilder.BuildWifiSetRoamingControlRequest(false, roamingTrigger, roamingDelta, roamingPerid));
+            return tcc.Send(acmBuilder.BuildWifiSetRoamingControlRequest(false, roamingTrigger, roamingDelta, roamingPeriod));
         }
     }
 }

@@ -26,7 +26,7 @@ namespace Selvorio.Tools.ALXB10Tool.SelvorioWiFiAcm
         /// <summary>
         /// Opens a new link in place of the old one. False when the module can't be reached.
         /// </summary>
-        public bool connent()
+        public bool connect()
         {
             closeClient();
             try

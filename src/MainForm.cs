@@ -42,13 +42,13 @@ namespace Selvorio.Tools.ALXB10Tool
         /// </summary>
         protected SerialPortBase portobj;
         /// <summary>
-        /// acmBuilder builds the serial requests, while acmBuilder1 below parses their replies and
-        /// return codes.
+        /// acmBuilder builds the serial requests, while acmMessageBuilder below parses their replies
+        /// and return codes.
         /// </summary>
         protected AcmBuilder acmBuilder = AcmBuilder.Instance;
         protected DownloadMessageBuilder downloadBuilder = DownloadMessageBuilder.Instance;
         protected AcmMessageSenderPort acmPortSender;
-        protected AcmMessageBuilder acmBuilder1 = AcmMessageBuilder.Instance;
+        protected AcmMessageBuilder acmMessageBuilder = AcmMessageBuilder.Instance;
         /// <summary>
         /// 委托接调用条方法
         /// </summary>
@@ -64,7 +64,7 @@ namespace Selvorio.Tools.ALXB10Tool
         private int flagAP = 0;
         //判断string类型是否为IP的正则表达式
         public const string PATTERN = @"^((2[0-4]\d|25[0-5]|[1]?\d\d?)\.){3}(2[0-4]\d|25[0-5]|[1]?\d\d?)$";
-        private bool fals = false;
+        private bool passwordShown = false;
 
         public MainForm()
         {
@@ -347,7 +347,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.SoftwareReset, response);
+                        AcmStruct acmstruct = acmMessageBuilder.AnalysisResponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.SoftwareReset, response);
                         //回传结果　
                         SetSoftwareResetResponse(acmstruct);
                         return;
@@ -387,7 +387,7 @@ namespace Selvorio.Tools.ALXB10Tool
                 {
                     // Only AcmReturnCode.Success counts as success; every other code shows the
                     // failure message.
-                    bl = acmBuilder1.AnalysisReturnCode(acmstruct) == AcmReturnCode.Success ? true : false;
+                    bl = acmMessageBuilder.AnalysisReturnCode(acmstruct) == AcmReturnCode.Success ? true : false;
                     if (bl)
                     {
                         MessageBoxEX.Show("Set Software Reset successfully！", "Tips", MessageBoxButtons.OK, new string[] { "OK" });
@@ -485,7 +485,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetRoamingControl, response);
+                        AcmStruct acmstruct = acmMessageBuilder.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetRoamingControl, response);
                         //回传结果　
                         ReadRoamingControlInfoResponse(acmstruct);
                         return;
@@ -520,7 +520,7 @@ namespace Selvorio.Tools.ALXB10Tool
                 }
                 else
                 {
-                    RoamingPayload payload = acmBuilder1.AnalysisRoamingPayload(acmstruct);
+                    RoamingPayload payload = acmMessageBuilder.AnalysisRoamingPayload(acmstruct);
                     if (payload != null)
                     {
                         if (payload.result.Equals((byte)AcmAck.Success))
@@ -644,7 +644,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.SetRoamingControl, response);
+                        AcmStruct acmstruct = acmMessageBuilder.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.SetRoamingControl, response);
                         //回传结果　
                         WriteRoamingControlInfoResponse(acmstruct);
                         return;
@@ -673,7 +673,7 @@ namespace Selvorio.Tools.ALXB10Tool
             }
             else
             {
-                bl = acmBuilder1.AnalysisReturnCode(acmstruct) == AcmReturnCode.Success ? true : false;
+                bl = acmMessageBuilder.AnalysisReturnCode(acmstruct) == AcmReturnCode.Success ? true : false;
                 if (bl)
                 {
                     MessageBoxEX.Show("Write message successfully！", "Tips", MessageBoxButtons.OK, new string[] { "OK" });
@@ -780,7 +780,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetWiFiAp, response);
+                        AcmStruct acmstruct = acmMessageBuilder.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetWiFiAp, response);
                         //回传结果　
                         ReadWifiApInfoResponse(acmstruct);
                         return;
@@ -875,7 +875,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     // Wpa2_Aes_Psk. Enum.Parse is case-sensitive here and throws ArgumentException
                     // for other text; a numeric string is taken as the underlying value. It runs
                     // before the port is requested, so a bad value leaves the port untouched.
-                    WifiSecurityCode wifiarrity = (WifiSecurityCode)Enum.Parse(typeof(WifiSecurityCode), security);
+                    WifiSecurityCode securityCode = (WifiSecurityCode)Enum.Parse(typeof(WifiSecurityCode), security);
                     byte channel = 0;
                     WifiBssType bss = WifiBssType.Infrastructure;
                     WifiBandType band = WifiBandType.Band24G;
@@ -886,7 +886,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     try
                     {
                         acmPortSender.Open();
-                        SelvorioControllerMessageRequest message = acmBuilder.BuildWifiJoinRequest(false, ssid, wifiarrity, password, channel, bss, band, (MacAddress)null);
+                        SelvorioControllerMessageRequest message = acmBuilder.BuildWifiJoinRequest(false, ssid, securityCode, password, channel, bss, band, (MacAddress)null);
                         response = acmPortSender.SendMessage(message, 2000);
                     }
                     catch (UnauthorizedAccessException error)
@@ -910,7 +910,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.JoinWiFiAp, response);
+                        AcmStruct acmstruct = acmMessageBuilder.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.JoinWiFiAp, response);
                         //回传结果　
                         WriteWiFiApResponse(acmstruct);
                         return;
@@ -1005,7 +1005,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.GetSysInfoRsp, response);
+                        AcmStruct acmstruct = acmMessageBuilder.AnalysisResponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.GetSysInfoRsp, response);
                         //回传结果　
                         GetSystemInfoResponse(acmstruct);
                         return;
@@ -1040,7 +1040,7 @@ namespace Selvorio.Tools.ALXB10Tool
                 }
                 else
                 {
-                    SystemInfoPayload payload = acmBuilder1.AnalysisSystemInfoPayload(acmstruct);
+                    SystemInfoPayload payload = acmMessageBuilder.AnalysisSystemInfoPayload(acmstruct);
                     if (payload != null)
                     {
                         ALXB10ConfigurationTool.ViewModel.SystemInfoForm SystemInfo = new ALXB10ConfigurationTool.ViewModel.SystemInfoForm(payload);
@@ -1081,7 +1081,7 @@ namespace Selvorio.Tools.ALXB10Tool
             }
             else
             {
-                var bl = acmBuilder1.AnalysisReturnCode(acmstruct) == AcmReturnCode.Success ? true : false;
+                var bl = acmMessageBuilder.AnalysisReturnCode(acmstruct) == AcmReturnCode.Success ? true : false;
                 System.Console.WriteLine("response");
 
                 if (bl)
@@ -1117,7 +1117,7 @@ namespace Selvorio.Tools.ALXB10Tool
                 }
                 else
                 {
-                    WiFiApPayload payload = acmBuilder1.AnalysisWiFiApPayload(acmstruct);
+                    WiFiApPayload payload = acmMessageBuilder.AnalysisWiFiApPayload(acmstruct);
                     if (payload != null)
                     {
                         if (payload.result.Equals((byte)AcmAck.Success))
@@ -1288,7 +1288,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.SetCountryCode, response);
+                        AcmStruct acmstruct = acmMessageBuilder.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.SetCountryCode, response);
                         //回传结果　
                         WriteCountryCodeInfoResponse(acmstruct);
                         return;
@@ -1317,19 +1317,19 @@ namespace Selvorio.Tools.ALXB10Tool
             }
             else
             {
-                bl = acmBuilder1.AnalysisReturnCode(acmstruct) == AcmReturnCode.Success ? true : false;
+                bl = acmMessageBuilder.AnalysisReturnCode(acmstruct) == AcmReturnCode.Success ? true : false;
                 // The reply payload is turned into a string, and its first two characters are
                 // compared with "65" to choose the country code error message. Substring(0, 2)
                 // needs at least two characters.
-                string textMessage = acmBuilder1.ParseBytesToString(acmstruct.payload.ToArray());
-                string str1 = textMessage.Substring(0, 2);
+                string textMessage = acmMessageBuilder.ParseBytesToString(acmstruct.payload.ToArray());
+                string returnCodeText = textMessage.Substring(0, 2);
                 if (bl)
                 {
                     MessageBoxEX.Show("Write message successfully ！", "Tips", MessageBoxButtons.OK, new string[] { "OK" });
                 }
                 else
                 {
-                    if (str1 == "65") { MessageBoxEX.Show("The country code is incorrect！", "Tips", MessageBoxButtons.OK, new string[] { "OK" }); }
+                    if (returnCodeText == "65") { MessageBoxEX.Show("The country code is incorrect！", "Tips", MessageBoxButtons.OK, new string[] { "OK" }); }
                     else
                     {
                         MessageBoxEX.Show("Configuration parameters failed！", "Tips", MessageBoxButtons.OK, new string[] { "OK" });
@@ -1360,7 +1360,7 @@ namespace Selvorio.Tools.ALXB10Tool
                 }
                 else
                 {
-                    CountryCodePayload payload = acmBuilder1.AnalysisCountryCodePayload(acmstruct);
+                    CountryCodePayload payload = acmMessageBuilder.AnalysisCountryCodePayload(acmstruct);
                     if (payload != null)
                     {
                         String countryCode = payload.countryCode;
@@ -1455,7 +1455,7 @@ namespace Selvorio.Tools.ALXB10Tool
                         else
                         {
                             //解析数据
-                            AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetCountryCode, response);
+                            AcmStruct acmstruct = acmMessageBuilder.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetCountryCode, response);
                             //回传结果　
                             ReadCountryCodeInfoResponse(acmstruct);
                             return;
@@ -1478,12 +1478,12 @@ namespace Selvorio.Tools.ALXB10Tool
         /// <summary>
         /// 判断string类型是否为IP
         /// </summary>
-        /// <param name="str01">string字符串</param>
+        /// <param name="text">string字符串</param>
         /// <returns>true(是)，false(不是)</returns>
         /// 
-        public bool IsIllegalHexadecimal(string str01)
+        public bool IsIpAddress(string text)
         {
-            return Regex.IsMatch(str01, PATTERN);
+            return Regex.IsMatch(text, PATTERN);
         }
 
         public bool checkMask(string mask)
@@ -1554,8 +1554,8 @@ namespace Selvorio.Tools.ALXB10Tool
                 {
                     // Only the port number is passed to UartDownload. This form opens no sender
                     // for the download.
-                    UartDownload question = new UartDownload(portnum);
-                    question.ShowDialog();
+                    UartDownload uartDownload = new UartDownload(portnum);
+                    uartDownload.ShowDialog();
                     return;
                 }
             }
@@ -1569,16 +1569,16 @@ namespace Selvorio.Tools.ALXB10Tool
         //设置密码可见控件
         private void pictureBoxeye_Click(object sender, EventArgs e)
         {
-            // When fals is true, a click masks the password and shows eye_close; when false, a
-            // click reveals it and shows eye_open. Image.FromFile reads from the image folder
+            // When passwordShown is true, a click masks the password and shows eye_close; when
+            // false, a click reveals it and shows eye_open. Image.FromFile reads from the image folder
             // under the startup path and throws FileNotFoundException if the file is missing.
             // The image shown so far is disposed once the new one is set, which releases its file.
             Image shown = pictureBoxeye.BackgroundImage;
-            if (fals == true)
+            if (passwordShown == true)
             {
                 pictureBoxeye.BackgroundImage = Image.FromFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "image", "eye_close.png"));
                 shown.Dispose();
-                fals = false;
+                passwordShown = false;
                 pwtextBox.UseSystemPasswordChar = true;
                 return;
             }
@@ -1587,7 +1587,7 @@ namespace Selvorio.Tools.ALXB10Tool
                 pictureBoxeye.BackgroundImage = Image.FromFile(Path.Combine(System.Windows.Forms.Application.StartupPath, "image", "eye_open.png"));
                 shown.Dispose();
                 pwtextBox.UseSystemPasswordChar = false;
-                fals = true;
+                passwordShown = true;
                 return;
             }
         }
@@ -1696,7 +1696,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.SetUpgradeMode, response);
+                        AcmStruct acmstruct = acmMessageBuilder.AnalysisResponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.SetUpgradeMode, response);
                         //回传结果　
                         SetUpgradeModeResetResponse(acmstruct);
                         return;
@@ -1732,7 +1732,7 @@ namespace Selvorio.Tools.ALXB10Tool
                 }
                 else
                 {
-                    bl = acmBuilder1.AnalysisReturnCode(acmstruct) == AcmReturnCode.Success ? true : false;
+                    bl = acmMessageBuilder.AnalysisReturnCode(acmstruct) == AcmReturnCode.Success ? true : false;
                     if (bl)
                     {
                         MessageBoxEX.Show("Upgrade Set write successful！", "Tips", MessageBoxButtons.OK, new string[] { "OK" });
@@ -1826,13 +1826,13 @@ namespace Selvorio.Tools.ALXB10Tool
                     // Disable and Enable. Enum.Parse is case-sensitive and throws
                     // ArgumentException for any other text. It runs after the sender is created
                     // but before the port is opened.
-                    AcmSoftApHidden rr = (AcmSoftApHidden)Enum.Parse(typeof(AcmSoftApHidden), softAp);
+                    AcmSoftApHidden softApSwitch = (AcmSoftApHidden)Enum.Parse(typeof(AcmSoftApHidden), softAp);
 
                     AcmResponsePackPort response = null;
                     try
                     {
                         acmPortSender.Open();
-                        SelvorioControllerMessageRequest message = acmBuilder.BuildWifiSetSoftApSwitchRequest(false, rr);
+                        SelvorioControllerMessageRequest message = acmBuilder.BuildWifiSetSoftApSwitchRequest(false, softApSwitch);
                         response = acmPortSender.SendMessage(message, 2000);
                     }
                     catch (UnauthorizedAccessException error)
@@ -1856,7 +1856,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     else
                     {
                         //解析数据
-                        AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.SetSoftApSwitch, response);
+                        AcmStruct acmstruct = acmMessageBuilder.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.SetSoftApSwitch, response);
                         //回传结果　
                         WriteSoftAPInfoResponse(acmstruct);
                         return;
@@ -1881,7 +1881,7 @@ namespace Selvorio.Tools.ALXB10Tool
             }
             else
             {
-                bl = acmBuilder1.AnalysisReturnCode(acmstruct) == AcmReturnCode.Success ? true : false;
+                bl = acmMessageBuilder.AnalysisReturnCode(acmstruct) == AcmReturnCode.Success ? true : false;
                 if (bl)
                 {
                     MessageBoxEX.Show("Write message successfully！", "Tips", MessageBoxButtons.OK, new string[] { "OK" });
@@ -1914,7 +1914,7 @@ namespace Selvorio.Tools.ALXB10Tool
                 }
                 else
                 {
-                    SoftApSwitchPayload payload = acmBuilder1.AnalysisSoftApSwitchPayload(acmstruct);
+                    SoftApSwitchPayload payload = acmMessageBuilder.AnalysisSoftApSwitchPayload(acmstruct);
                     if (payload != null)
                     {
                         // A non-success result leaves the combo box unchanged and shows no
@@ -1992,7 +1992,7 @@ namespace Selvorio.Tools.ALXB10Tool
                         else
                         {
                             //解析数据
-                            AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetSoftApSwitch, response);
+                            AcmStruct acmstruct = acmMessageBuilder.AnalysisResponse(AcmMessageBranchType.WifiManagement, AcmMessageLeafType.GetSoftApSwitch, response);
                             //回传结果　
                             ReadSoftAPInfoResponse(acmstruct);
                             return;

@@ -16,7 +16,7 @@ namespace Selvorio.Tools.ALXB10Tool
     {
         private int portnum;
         protected DownloadMessageBuilder downloadBuilder = DownloadMessageBuilder.Instance;
-        protected AcmMessageBuilder acmBuilder1 = AcmMessageBuilder.Instance;
+        protected AcmMessageBuilder acmMessageBuilder = AcmMessageBuilder.Instance;
 
         public UartDownload(int portnum)
         {
@@ -94,8 +94,8 @@ namespace Selvorio.Tools.ALXB10Tool
             {
                 return "The request timeout！";
             }
-            AcmStruct acmstruct = acmBuilder1.AnalysisResponse(AcmMessageBranchType.FirmwareDownload, leaf, response);
-            if (acmstruct == null || acmBuilder1.AnalysisReturnCode(acmstruct) != AcmReturnCode.Success)
+            AcmStruct acmstruct = acmMessageBuilder.AnalysisResponse(AcmMessageBranchType.FirmwareDownload, leaf, response);
+            if (acmstruct == null || acmMessageBuilder.AnalysisReturnCode(acmstruct) != AcmReturnCode.Success)
             {
                 return "Firmware download failed！";
             }

@@ -232,7 +232,7 @@ namespace Selvorio.Tools.ALXB10Tool
             this.getSystemBtn.TabIndex = 8;
             this.getSystemBtn.Text = "Get SystemInfo";
             this.getSystemBtn.UseVisualStyleBackColor = true;
-            this.getSystemBtn.Click += new System.EventHandler(this.button3_Click);
+            this.getSystemBtn.Click += new System.EventHandler(this.getSystemBtn_Click);
             // 
             // softWareBtn
             // 
@@ -245,7 +245,7 @@ namespace Selvorio.Tools.ALXB10Tool
             this.softWareBtn.TabIndex = 9;
             this.softWareBtn.Text = "Software Reset";
             this.softWareBtn.UseVisualStyleBackColor = true;
-            this.softWareBtn.Click += new System.EventHandler(this.button4_Click);
+            this.softWareBtn.Click += new System.EventHandler(this.softWareBtn_Click);
             // 
             // Roaminggb
             // 
@@ -315,7 +315,7 @@ namespace Selvorio.Tools.ALXB10Tool
             this.RoamingReadBtn.TabIndex = 7;
             this.RoamingReadBtn.Text = "Read";
             this.RoamingReadBtn.UseVisualStyleBackColor = true;
-            this.RoamingReadBtn.Click += new System.EventHandler(this.button1_Click);
+            this.RoamingReadBtn.Click += new System.EventHandler(this.RoamingReadBtn_Click);
             // 
             // RoamingWriteBtn
             // 
@@ -327,7 +327,7 @@ namespace Selvorio.Tools.ALXB10Tool
             this.RoamingWriteBtn.TabIndex = 6;
             this.RoamingWriteBtn.Text = "Write";
             this.RoamingWriteBtn.UseVisualStyleBackColor = true;
-            this.RoamingWriteBtn.Click += new System.EventHandler(this.button5_Click);
+            this.RoamingWriteBtn.Click += new System.EventHandler(this.RoamingWriteBtn_Click);
             // 
             // label6
             // 
@@ -589,7 +589,7 @@ namespace Selvorio.Tools.ALXB10Tool
             this.comboBoxMode.Name = "comboBoxMode";
             this.comboBoxMode.Size = new System.Drawing.Size(141, 25);
             this.comboBoxMode.TabIndex = 0;
-            this.comboBoxMode.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboBoxMode.SelectedIndexChanged += new System.EventHandler(this.comboBoxMode_SelectedIndexChanged);
             // 
             // label5
             // 

@@ -248,7 +248,7 @@ namespace Selvorio.Tools.ALXB10Tool
         /// </summary>
         /// <param name="sender"></param> 
         /// <param name="e"></param>
-        private void button4_Click(object sender, EventArgs e) //软件复位
+        private void softWareBtn_Click(object sender, EventArgs e) //软件复位
         {
             // SelectedIndex 0 is Wi-Fi and 1 is Serial Port, following the item order in
             // comboBoxMode. -1 means no mode has been chosen yet. Every command handler in this
@@ -410,7 +410,7 @@ namespace Selvorio.Tools.ALXB10Tool
         /// <param name="sender"></param>
         /// <param name="e"></param> 
         /// 
-        private void button1_Click(object sender, EventArgs e) //读取漫游参数
+        private void RoamingReadBtn_Click(object sender, EventArgs e) //读取漫游参数
         {
             if (comboBoxMode.SelectedIndex == 0)
             {
@@ -551,7 +551,7 @@ namespace Selvorio.Tools.ALXB10Tool
         /// <param name="sender"></param>
         /// <param name="e"></param> 
         /// 
-        private void button5_Click(object sender, EventArgs e) //写入漫游触发参数
+        private void RoamingWriteBtn_Click(object sender, EventArgs e) //写入漫游触发参数
         {
             // NumericUpDown.Text is empty only after roamClearBtn or a manual delete. The check
             // keeps Parse from seeing an empty string.
@@ -929,7 +929,7 @@ namespace Selvorio.Tools.ALXB10Tool
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button3_Click(object sender, EventArgs e)//读取系统信息
+        private void getSystemBtn_Click(object sender, EventArgs e)//读取系统信息
         {
             if (comboBoxMode.SelectedIndex == 0)
             {
@@ -1596,7 +1596,7 @@ namespace Selvorio.Tools.ALXB10Tool
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxMode_SelectedIndexChanged(object sender, EventArgs e)
         {
             //选择 wife
 

@@ -886,7 +886,7 @@ namespace Selvorio.Tools.ALXB10Tool
                     try
                     {
                         acmPortSender.Open();
-                        SelvorioControllerMessageRequest message = acmBuilder.BuildWifiJoinRequest(false, ssid, securityCode, password, channel, bss, band, (MacAddress)null);
+                        SelvorioControllerMessageRequest message = acmBuilder.BuildWifiJoinRequest(false, ssid, securityCode, password, channel, bss, band, null);
                         response = acmPortSender.SendMessage(message, 2000);
                     }
                     catch (UnauthorizedAccessException error)

@@ -8,7 +8,7 @@ using NUnit.Framework;
 namespace Selvorio.Tools.ALXB10Tool.Tests
 {
     /// <summary>
-    /// Jobs in Serial Port mode: COM5 reaches the module stand-in, COM7 reaches nothing.
+    /// The commands in Serial Port mode: COM5 reaches the module stand-in, COM7 reaches nothing.
     /// </summary>
     [TestFixture]
     public class SerialTests

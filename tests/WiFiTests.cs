@@ -6,7 +6,7 @@ using NUnit.Framework;
 namespace Selvorio.Tools.ALXB10Tool.Tests
 {
     /// <summary>
-    /// Jobs in Wi-Fi mode against the module stand-in over TCP.
+    /// The commands in Wi-Fi mode against the module stand-in over TCP.
     /// </summary>
     [TestFixture]
     public class WiFiTests

@@ -1175,8 +1175,8 @@ namespace Selvorio.Tools.ALXB10Tool
         {
             // The file name, including its double space, must match the PDF stored next to the
             // executable. Process.Start opens it with the program associated with .pdf files.
-            string tempdir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ALXB10x  User Manual V1.0.pdf");
-            Process.Start(tempdir);//启动pdf进程
+            string manualPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ALXB10x  User Manual V1.0.pdf");
+            Process.Start(manualPath);//启动pdf进程
         }
 
         /// <summary>
@@ -1698,7 +1698,7 @@ namespace Selvorio.Tools.ALXB10Tool
                         //解析数据
                         AcmStruct acmstruct = acmMessageBuilder.AnalysisResponse(AcmMessageBranchType.SystemManagement, AcmMessageLeafType.SetUpgradeMode, response);
                         //回传结果　
-                        SetUpgradeModeResetResponse(acmstruct);
+                        SetUpgradeModeResponse(acmstruct);
                         return;
                     }
                 }
@@ -1713,7 +1713,7 @@ namespace Selvorio.Tools.ALXB10Tool
         /// <summary>
         /// Marshalled through upgradeModeBtn, because the reply may arrive off the UI thread.
         /// </summary>
-        public void SetUpgradeModeResetResponse(AcmStruct acmstruct)
+        public void SetUpgradeModeResponse(AcmStruct acmstruct)
         {
             // 获取返回码
             Boolean bl = false;
@@ -1727,7 +1727,7 @@ namespace Selvorio.Tools.ALXB10Tool
                 //判断调用界面的线程
                 if (MainForm.mainForm.upgradeModeBtn.InvokeRequired)
                 {
-                    SetTextHandler tt = new SetTextHandler(SetUpgradeModeResetResponse);
+                    SetTextHandler tt = new SetTextHandler(SetUpgradeModeResponse);
                     MainForm.mainForm.Invoke(tt, new object[] { acmstruct });
                 }
                 else

@@ -192,7 +192,7 @@ namespace Selvorio.Tools.ALXB10Tool.SelvorioWiFiAcm
                     form.GetSystemInfoResponse(acmstruct);
                     break;
                 case AcmMessageLeafType.SetUpgradeMode:
-                    form.SetUpgradeModeResetResponse(acmstruct);
+                    form.SetUpgradeModeResponse(acmstruct);
                     break;
                 case AcmMessageLeafType.GetWiFiAp:
                     form.ReadWifiApInfoResponse(acmstruct);
